@@ -5,7 +5,7 @@ using UnityEngine;
 var player = new GameObject("Player") { tag = "Player" };
 var body = new Collider { gameObject = player };
 var health = new Health { healthPoints = 50, healtRegen = 10 };
-var damage = new Damage { healthScript = health, player = player, UI_text = new GameObject("Text"),
+var damage = new Damage { damage = 30, healthScript = health, player = player, UI_text = new GameObject("Text"),
     Deathcamera = new GameObject("Camera"), restart_button = new GameObject("Button") };
 var npc = new npcCollision { canvas = new Canvas() };
 var enemy = new GameObject("Enemy");

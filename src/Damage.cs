@@ -39,9 +39,8 @@ public class Damage : MonoBehaviour
     {
         if (other.tag == "Player")
         {
-            // Subtracts damage every physics step while the player stays inside, e.g. 10 per step
-            // at 50 steps per second drains 500 per second.
-            healthScript.healthPoints = healthScript.healthPoints - damage;
+            // Subtracts damage per second while the player stays inside.
+            healthScript.healthPoints = healthScript.healthPoints - damage * Time.deltaTime;
         }
     }
 }

@@ -35,7 +35,8 @@ public class ScriptTests
     public void HazardHurtsThePlayerAndDeathShowsTheDeathScreen()
     {
         var screen = new[] { new GameObject("Text"), new GameObject("Camera"), new GameObject("Button") };
-        var health = new Health { healthPoints = 15, healtRegen = 2 };
+        var health = new Health { healthPoints = 8, healtRegen = 2 };
+        Time.deltaTime = 0.5f;
         var damage = new Damage { healthScript = health, player = new GameObject("Player"),
             UI_text = screen[0], Deathcamera = screen[1], restart_button = screen[2] };
         damage.Start();
@@ -44,7 +45,6 @@ public class ScriptTests
         damage.Update();
         Assert.DoesNotContain(screen, o => o.activeSelf);
         damage.OnTriggerStay(Tagged("Player"));
-        Time.deltaTime = 0.5f;
         health.Update();
         health.Update();
         Assert.Equal(0, health.healthPoints);
