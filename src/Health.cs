@@ -15,10 +15,9 @@ public class Health : MonoBehaviour
 
     public void Update()
     {
-        bool b = true;
         // Regen adds healtRegen per second, e.g. 5 per second at 60 fps adds about 0.083 per
         // frame.
-        if (healthRegenEnabled == b && !(healthPoints >= 100))
+        if (healthRegenEnabled && !(healthPoints >= 100))
         {
             healthPoints += healtRegen * Time.deltaTime;
         }
